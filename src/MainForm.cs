@@ -64,7 +64,7 @@ namespace iTunesLyricsAdder
                 {
                     lyric = ((IITFileOrCDTrack)track).Lyrics;
 
-                    if(String.IsNullOrEmpty(lyric) && chbOnlySearchAndAddLyricsToSongsWihoutOnes.Checked)                  
+                    if(String.IsNullOrEmpty(lyric) || !chbOnlySearchAndAddLyricsToSongsWihoutOnes.Checked)                  
                     {
                         lyric = GetLyrics(track.Artist, track.Name);
                         if (lyric.Equals(String.Empty))
@@ -101,8 +101,10 @@ namespace iTunesLyricsAdder
             this.Invoke((Action<Control, bool>)FormUtil.EnableControl, cbxLyricsSource, true);
             this.Invoke((Action<Label, String>)FormUtil.SetLabelText, lblProgress, String.Format("{0} lyric(s) have been added", added));
 
-            if (File.Exists(_logFileName))
+            if (File.Exists(_logFileName) && Type.GetType("Mono.Runtime") == null)
                 System.Diagnostics.Process.Start(_logFileName);
+            else if (File.Exists(_logFileName))
+                System.Diagnostics.Process.Start("xdg-open", _logFileName);
         }
 
         private String GetLyrics(String artist, String title)
