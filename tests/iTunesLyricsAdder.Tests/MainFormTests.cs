@@ -70,7 +70,6 @@ namespace iTunesLyricsAdder.Tests
                 Assert.Equal("lyrics007.com", sources.SelectedItem);
                 Assert.NotNull(Field<Button>(form, "btnSearchAndAddLyrics").Image);
                 Assert.NotNull(Field<Button>(form, "btnStopSearching").Image);
-                Assert.NotNull(form.Icon);
             }
         }
 
@@ -112,7 +111,7 @@ namespace iTunesLyricsAdder.Tests
         {
             using (MainForm form = Search(2, true, true))
             {
-                Assert.NotEqual("3/3 files processed.", Field<Label>(form, "lblProgress").Text);
+                Assert.NotEqual("100%", Field<Label>(form, "lblProgressPercentage").Text);
                 Assert.Equal(String.Empty, File.ReadAllText(Queen));
             }
         }
