@@ -128,7 +128,7 @@ namespace iTunesLyricsAdder
             this.lblProgressPercentage.TabIndex = 8;
             this.lblProgressPercentage.Text = "00.00%";
             // 
-            // Layout
+            // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
